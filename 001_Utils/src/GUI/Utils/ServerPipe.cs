@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.IO.Pipes;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using TrustedUninstaller.GUI.Annotations;
+using TrustedUninstaller.GUI.Dispatch;
+
+namespace TrustedUninstaller.GUI.Utils
+{
+    public class ServerPipe
+    {
+        static NamedPipeServerStream CurrentPipe => PipeManagement.CurrentPipe;
+        
+        [CanBeNull]
+        public static string WaitForClientString(int timeout, string text = null)
+        {
+            if (timeout <= 0) {
+                throw new ArgumentOutOfRangeException(nameof(timeout), "WaitForClientString timeout must be above 0.");
+            }
+            Func<string, string> method = WaitForClientString;
+            ManualResetEvent mre = new ManualResetEvent(false);
+            string responseString = null;
+            Thread thread = new Thread(
+                () =>
+                {
+                    IAsyncResult result = method.BeginInvoke(text, null, null);
+                    responseString = method.EndInvoke(result);
+                    mre.Set();
+                }
+            );
+            thread.Start();
+            mre.WaitOne(timeout);
+            if (thread.IsAlive)
+            {
+                thread.Abort();
+                return null;
+            }
+            return responseString;
+        }
+        
+        public static string WaitForClientString(string text = null)
+        {
+            using (StreamReader reader = new StreamReader(CurrentPipe, Encoding.UTF8, true, 1024, true))
+            {
+                if (text == null)
+                {
+                    string output;
+                    while ((output = reader.ReadLine()) != null)
+                    {
+                        return output;
+                    }
+                }
+                else
+                {
+                    string response = reader.ReadLine();
+                    if (response == text)
+                    {
+                        return response;
+                    }
+                }
+            }
+            throw new Exception("End of WaitForClientString was reached.");
+        }
+        
+        public static async Task<string> WaitForClientStringAsync(int timeout, string text = null)
+        {
+            return await Task.Run(() => WaitForClientString(timeout, text));
+        }
+        
+        public static async Task<string> WaitForClientStringAsync(string text = null)
+        {
+            return await Task.Run(() => WaitForClientString(text));
+        }
+
+        public static bool SendStringToClient(int timeout, string text)
+        {
+            if (timeout <= 0) {
+                throw new ArgumentOutOfRangeException(nameof(timeout), "SendStringToClient timeout must be above 0.");
+            }
+            Action<string, bool> method = SendStringToClient;
+            ManualResetEvent mre = new ManualResetEvent(false);
+            Thread thread = new Thread(
+                () =>
+                {
+                    IAsyncResult result = method.BeginInvoke(text, true, null, null);
+                    method.EndInvoke(result);
+                    mre.Set();
+                }
+            );
+            thread.Start();
+            mre.WaitOne(timeout);
+            if (thread.IsAlive)
+            {
+                thread.Abort();
+                return false;
+            }
+            return true;
+        }
+
+        public static void SendStringToClient(string text, bool waitForDrain = true)
+        {
+            using (StreamWriter writer = new StreamWriter(CurrentPipe, Encoding.UTF8, 1024, true))
+            {
+                writer.AutoFlush = true;
+                writer.WriteLine(text);
+                if (waitForDrain)
+                {
+                    CurrentPipe.WaitForPipeDrain();
+                }
+            }
+        }
+        
+        public static async Task<bool> SendStringToClientAsync(int timeout, string text)
+        {
+            return await Task.Run(() => SendStringToClient(timeout, text));
+        }
+        
+        public static async Task SendStringToClientAsync(string text)
+        {
+            await Task.Run(() => SendStringToClient(text));
+        }
+    }
+}

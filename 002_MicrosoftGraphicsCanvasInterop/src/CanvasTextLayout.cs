@@ -1,0 +1,53 @@
+using System;
+using System.ComponentModel;
+using System.Numerics;
+using System.Runtime.InteropServices.ObjectiveC;
+using System.Runtime.InteropServices.WindowsRuntime;
+using ABI.Microsoft.Graphics.Canvas.Interop;
+using ABI.System;
+using WinRT;
+using WinRT.Interop;
+
+namespace ABI.Microsoft.Graphics.Canvas.Text
+{
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    internal sealed class CanvasTextLayoutRcwFactoryAttribute : WinRTImplementationTypeRcwFactoryAttribute
+    {
+        public override object CreateInstance(IInspectable inspectable)
+        {
+            return new global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout(inspectable.ObjRef);
+        }
+    }
+    
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    public struct CanvasTextLayout
+    {
+        public static unsafe IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout obj) => obj is null ? null : MarshalInspectable<global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout>.CreateMarshaler<IUnknownVftbl>(obj, ICanvasTextLayoutMethods.IID, true);
+
+        public static unsafe ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout obj) => MarshalInspectable<object>.CreateMarshaler2(obj, ICanvasTextLayoutMethods.IID, true);
+
+        public static IntPtr GetAbi(IObjectReference value) => value is null ? IntPtr.Zero : MarshalInterfaceHelper<object>.GetAbi(value);
+
+        public static global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout FromAbi(IntPtr thisPtr) => global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout.FromAbi(thisPtr);
+
+        public static IntPtr FromManaged(global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout obj) => obj is null ? IntPtr.Zero : CreateMarshaler2(obj).Detach();
+
+        public static unsafe MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout>.MarshalerArray CreateMarshalerArray(global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout[] array) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
+
+        public static (int length, IntPtr data) GetAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout>.GetAbiArray(box);
+
+        public static global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout[] FromAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout>.FromAbiArray(box, FromAbi);
+
+        public static void CopyAbiArray(global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout[] array, object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout>.CopyAbiArray(array, box, FromAbi);
+
+        public static (int length, IntPtr data) FromManagedArray(global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout[] array) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout>.FromManagedArray(array, (o) => FromManaged(o));
+
+        public static void DisposeMarshaler(IObjectReference value) => MarshalInspectable<object>.DisposeMarshaler(value);
+
+        public static unsafe void DisposeMarshalerArray(MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout>.MarshalerArray array) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Text.CanvasTextLayout>.DisposeMarshalerArray(array);
+
+        public static void DisposeAbi(IntPtr abi) => MarshalInspectable<object>.DisposeAbi(abi);
+
+        public static unsafe void DisposeAbiArray(object box) => MarshalInspectable<object>.DisposeAbiArray(box);
+    }
+}

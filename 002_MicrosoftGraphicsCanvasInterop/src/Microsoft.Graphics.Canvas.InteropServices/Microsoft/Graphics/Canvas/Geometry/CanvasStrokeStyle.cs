@@ -1,0 +1,114 @@
+namespace Microsoft.Graphics.Canvas.Geometry
+{
+    [global::WinRT.WindowsRuntimeTypeAttribute("Microsoft.Graphics.Canvas")]
+    [global::WinRT.WindowsRuntimeHelperTypeAttribute(typeof(global::ABI.Microsoft.Graphics.Canvas.Geometry.CanvasStrokeStyle))]
+    [global::ABI.Microsoft.Graphics.Canvas.Geometry.CanvasStrokeStyleRcwFactory]
+    [global::WinRT.ProjectedRuntimeClass(typeof(global::Microsoft.Graphics.Canvas.Geometry.ICanvasStrokeStyle))]
+    public sealed class CanvasStrokeStyle : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable, global::System.IEquatable<CanvasStrokeStyle>
+    {
+        private global::System.IntPtr ThisPtr
+        {
+            get
+            {
+                if (_inner is not null)
+                {
+                    return _inner.ThisPtr;
+                }
+                return ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr;
+            }
+        }
+        private readonly global::WinRT.IObjectReference _inner; // @default interface
+        private volatile global::WinRT.IObjectReference ___objRef_global__System_IDisposable;
+        private global::WinRT.IObjectReference _objRef_global__Microsoft_Graphics_Canvas_Geometry_ICanvasStrokeStyle => _inner;
+        private global::WinRT.IObjectReference Make___objRef_global__System_IDisposable()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__System_IDisposable, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.System.IDisposableMethods.IID), null);
+            return ___objRef_global__System_IDisposable;
+        }
+        private global::WinRT.IObjectReference _objRef_global__System_IDisposable => ___objRef_global__System_IDisposable ?? Make___objRef_global__System_IDisposable();
+        private static volatile global::WinRT.IObjectReference ___objRef_global__Microsoft_Graphics_Canvas_Geometry_CanvasStrokeStyle;
+        private static global::WinRT.IObjectReference _objRef_global__Microsoft_Graphics_Canvas_Geometry_CanvasStrokeStyle
+        {
+            get
+            {
+                var __localFactory = ___objRef_global__Microsoft_Graphics_Canvas_Geometry_CanvasStrokeStyle;
+                if (__localFactory is not null && __localFactory.IsInCurrentContext)
+                {
+                    return __localFactory;
+                }
+                else
+                {
+                    return ___objRef_global__Microsoft_Graphics_Canvas_Geometry_CanvasStrokeStyle = global::WinRT.ActivationFactory.Get("Microsoft.Graphics.Canvas.Geometry.CanvasStrokeStyle");
+                }
+            }
+        }
+        public CanvasStrokeStyle()
+        {
+            _inner = global::ABI.WinRT.Interop.IActivationFactoryMethods.ActivateInstanceUnsafe(_objRef_global__Microsoft_Graphics_Canvas_Geometry_CanvasStrokeStyle, global::ABI.Microsoft.Graphics.Canvas.Geometry.ICanvasStrokeStyleMethods.IID);
+            global::WinRT.ComWrappersSupport.RegisterObjectForInterface((object)this, ThisPtr);
+            global::WinRT.ComWrappersHelper.Init(_inner, false);
+        }
+        public global::Microsoft.Graphics.Canvas.Geometry.CanvasDashStyle DashStyle
+        {
+            set => global::ABI.Microsoft.Graphics.Canvas.Geometry.ICanvasStrokeStyleMethods.set_DashStyle(_objRef_global__Microsoft_Graphics_Canvas_Geometry_ICanvasStrokeStyle, value);
+        }
+        public void Dispose()
+        {
+            global::ABI.System.IDisposableMethods.Dispose(_objRef_global__System_IDisposable);
+        }
+        public static global::Microsoft.Graphics.Canvas.Geometry.CanvasStrokeStyle FromAbi(global::System.IntPtr thisPtr)
+        {
+            if (thisPtr == default)
+            {
+                return null;
+            }
+            return global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.Geometry.CanvasStrokeStyle>.FromAbi(thisPtr);
+        }
+        internal CanvasStrokeStyle(global::WinRT.IObjectReference objRef)
+        {
+            _inner = objRef.As(global::ABI.Microsoft.Graphics.Canvas.Geometry.ICanvasStrokeStyleMethods.IID);
+        }
+        public static bool operator ==(CanvasStrokeStyle x, CanvasStrokeStyle y) => (x?.ThisPtr ?? global::System.IntPtr.Zero) == (y?.ThisPtr ?? global::System.IntPtr.Zero);
+        public static bool operator !=(CanvasStrokeStyle x, CanvasStrokeStyle y) => !(x == y);
+        public bool Equals(CanvasStrokeStyle other) => this == other;
+        public override bool Equals(object obj) => obj is CanvasStrokeStyle other && this == other;
+        public override int GetHashCode() => ThisPtr.GetHashCode();
+        bool global::WinRT.IWinRTObject.HasUnwrappableNativeObject => true;
+        global::WinRT.IObjectReference global::WinRT.IWinRTObject.NativeObject => _inner;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> global::WinRT.IWinRTObject.QueryInterfaceCache => _queryInterfaceCache ?? MakeQueryInterfaceCache();
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> MakeQueryInterfaceCache()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _queryInterfaceCache, new(), null);
+            return _queryInterfaceCache;
+        }
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
+        global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> global::WinRT.IWinRTObject.AdditionalTypeData => _additionalTypeData ?? MakeAdditionalTypeData();
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> MakeAdditionalTypeData()
+        {
+            _ = global::System.Threading.Interlocked.CompareExchange(ref _additionalTypeData, new(), null);
+            return _additionalTypeData;
+        }
+        private bool IsOverridableInterface(global::System.Guid iid)
+        {
+            return false;
+        }
+        global::System.Runtime.InteropServices.CustomQueryInterfaceResult global::System.Runtime.InteropServices.ICustomQueryInterface.GetInterface(ref global::System.Guid iid, out global::System.IntPtr ppv)
+        {
+            ppv = default;
+            bool isOverridable = IsOverridableInterface(iid);
+            if (global::WinRT.Interop.IID.IID_IInspectable == iid)
+            {
+                return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
+            }
+            if (((global::WinRT.IWinRTObject)this).NativeObject.TryAs(iid, out ppv) >= 0)
+            {
+                return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.Handled;
+            }
+            else
+            {
+                return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
+            }
+        }
+    }
+}

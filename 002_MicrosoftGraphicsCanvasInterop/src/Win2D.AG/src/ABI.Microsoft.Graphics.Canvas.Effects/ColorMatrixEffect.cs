@@ -1,0 +1,40 @@
+using System;
+using System.Runtime.CompilerServices;
+using WinRT;
+using WinRT.Interop;
+
+namespace ABI.Microsoft.Graphics.Canvas.Effects
+{
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+    public struct ColorMatrixEffect
+    {
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IColorMatrixEffectMethods.IID, unwrapWinRTClassObject: true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IColorMatrixEffectMethods.IID, unwrapWinRTClassObject: true);
+        public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : default;
+        public static global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect FromAbi(IntPtr thisPtr) => global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect.FromAbi(thisPtr);
+
+        public static unsafe IntPtr FromManaged(global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect obj) => obj is not null ? CreateMarshaler2(obj).Detach() : default;
+
+        public static global::WinRT.MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect>.MarshalerArray CreateMarshalerArray(global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect[] array) => global::WinRT.MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
+        public static (int length, IntPtr data) GetAbiArray(object box) => global::WinRT.MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect>.GetAbiArray(box);
+        public static global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect[] FromAbiArray(object box) => global::WinRT.MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect>.FromAbiArray(box, FromAbi);
+        public static void CopyAbiArray(global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect[] array, object box) => global::WinRT.MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect>.CopyAbiArray(array, box, FromAbi);
+
+        public static unsafe (int length, IntPtr data) FromManagedArray(global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect[] array) => global::WinRT.MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect>.FromManagedArray(array, (o) => FromManaged(o));
+
+        public static void DisposeMarshaler(global::WinRT.IObjectReference value) => global::WinRT.MarshalInspectable<object>.DisposeMarshaler(value);
+        public static void DisposeMarshalerArray(global::WinRT.MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect>.MarshalerArray array) => global::WinRT.MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect>.DisposeMarshalerArray(array);
+
+        public static void DisposeAbi(IntPtr abi) => global::WinRT.MarshalInspectable<object>.DisposeAbi(abi);
+        public static void DisposeAbiArray(object box) => global::WinRT.MarshalInspectable<object>.DisposeAbiArray(box);
+    }
+
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+    internal sealed class ColorMatrixEffectRcwFactoryAttribute : global::WinRT.WinRTImplementationTypeRcwFactoryAttribute
+    {
+        public override object CreateInstance(global::WinRT.IInspectable inspectable)
+        {
+            return new global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect(inspectable.ObjRef);
+        }
+    }
+}

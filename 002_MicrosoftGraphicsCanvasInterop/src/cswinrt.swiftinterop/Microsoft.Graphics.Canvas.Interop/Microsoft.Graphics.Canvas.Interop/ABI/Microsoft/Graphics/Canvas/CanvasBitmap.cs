@@ -1,0 +1,44 @@
+namespace ABI.Microsoft.Graphics.Canvas
+{
+    using global::System;
+    using global::System.Runtime.InteropServices;
+    using global::WinRT;
+
+    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+    public struct CanvasBitmap
+    {
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.CanvasBitmap obj) => obj is not null ? MarshalInspectable<global::Microsoft.Graphics.Canvas.CanvasBitmap>.CreateMarshaler<WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasBitmapMethods.IID) : null;
+
+        public static unsafe ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.CanvasBitmap obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasBitmapMethods.IID);
+        public static unsafe IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
+
+        public static global::Microsoft.Graphics.Canvas.CanvasBitmap FromAbi(IntPtr thisPtr) => (global::Microsoft.Graphics.Canvas.CanvasBitmap)global::Microsoft.Graphics.Canvas.CanvasBitmap.FromAbi(thisPtr);
+
+        public static IntPtr FromManaged(global::Microsoft.Graphics.Canvas.CanvasBitmap obj) => obj is not null ? CreateMarshaler2(obj).Detach() : IntPtr.Zero;
+        public static MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.MarshalerArray CreateMarshalerArray(global::Microsoft.Graphics.Canvas.CanvasBitmap[] array) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
+        public static (int length, IntPtr data) GetAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.GetAbiArray(box);
+        public static global::Microsoft.Graphics.Canvas.CanvasBitmap[] FromAbiArray(object box) => (global::Microsoft.Graphics.Canvas.CanvasBitmap[])MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.FromAbiArray(box, FromAbi);
+
+        public static void CopyAbiArray(global::Microsoft.Graphics.Canvas.CanvasBitmap[] array, object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.CopyAbiArray(array, box, FromAbi);
+
+        public static (int length, IntPtr data) FromManagedArray(global::Microsoft.Graphics.Canvas.CanvasBitmap[] array) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.FromManagedArray(array, (o) => FromManaged(o));
+        public static void DisposeMarshaler(IObjectReference value) => MarshalInspectable<object>.DisposeMarshaler(value);
+        public static void DisposeMarshalerArray(MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.MarshalerArray array) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.DisposeMarshalerArray(array);
+        public static void DisposeAbi(IntPtr abi) => MarshalInspectable<object>.DisposeAbi(abi);
+
+        public static void DisposeAbiArray(object box) => MarshalInspectable<object>.DisposeAbiArray(box);
+    }
+}
+namespace ABI.Microsoft.Graphics.Canvas
+{
+    using global::System;
+
+    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+    internal sealed class CanvasBitmapRcwFactoryAttribute : WinRT.WinRTImplementationTypeRcwFactoryAttribute
+    {
+        public override object CreateInstance(WinRT.IInspectable inspectable)
+        {
+            return new global::Microsoft.Graphics.Canvas.CanvasBitmap(inspectable.ObjRef);
+        }
+    }
+}
