@@ -32,7 +32,7 @@ namespace TrustedUninstaller.GUI.Utils
             );
             thread.Start();
             mre.WaitOne(timeout);
-            if (thread.IsAlive)
+            if (!mre.WaitOne(0))
             {
                 thread.Abort();
                 return null;
@@ -91,7 +91,7 @@ namespace TrustedUninstaller.GUI.Utils
             );
             thread.Start();
             mre.WaitOne(timeout);
-            if (thread.IsAlive)
+            if (!mre.WaitOne(0))
             {
                 thread.Abort();
                 return false;
