@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Numerics;
 using System.Runtime.InteropServices.ObjectiveC;
 using System.Runtime.InteropServices.WindowsRuntime;
-using ABI.Microsoft.Graphics.Canvas.Interop;
 using ABI.System;
 using WinRT;
 using WinRT.Interop;

@@ -78,7 +78,7 @@ namespace Microsoft.Graphics.Canvas
         private nint ThisPtr => _inner != null ? _inner.ThisPtr : ((WinRT.IWinRTObject)this).NativeObject.ThisPtr;
 
         public static global::Microsoft.Graphics.Canvas.CanvasCommandList? FromAbi(System.IntPtr thisPtr) =>
-            (null == thisPtr) ? null : global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.CanvasCommandList>.FromAbi(thisPtr);
+            (thisPtr == System.IntPtr.Zero) ? null : global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.CanvasCommandList>.FromAbi(thisPtr);
 
         internal CanvasCommandList(WinRT.IObjectReference objRef) => _inner = objRef.As(ABI.Microsoft.Graphics.Canvas.ICanvasCommandListMethods.IID);
 
@@ -135,7 +135,7 @@ namespace Microsoft.Graphics.Canvas
             if (WinRT.Interop.IID.IID_IInspectable == iid)
                 return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
 
-            if (((WinRT.IWinRTObject)this).NativeObject.TryAs(in iid, out ppv) >= 0)
+            if (((WinRT.IWinRTObject)this).NativeObject.TryAs(iid, out ppv) >= 0)
             {
                 return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.Handled;
             }
@@ -204,7 +204,7 @@ namespace Microsoft.Graphics.Canvas
         private nint ThisPtr => _inner != null ? _inner.ThisPtr : ((WinRT.IWinRTObject)this).NativeObject.ThisPtr;
 
         public static global::Microsoft.Graphics.Canvas.CanvasDevice? FromAbi(System.IntPtr thisPtr) =>
-            (null == thisPtr) ? null : global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.CanvasDevice>.FromAbi(thisPtr);
+            (thisPtr == System.IntPtr.Zero) ? null : global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.CanvasDevice>.FromAbi(thisPtr);
 
         internal CanvasDevice(WinRT.IObjectReference objRef) => _inner = objRef.As(ABI.Microsoft.Graphics.Canvas.ICanvasDeviceMethods.IID);
 
@@ -264,7 +264,7 @@ namespace Microsoft.Graphics.Canvas
             if (WinRT.Interop.IID.IID_IInspectable == iid)
                 return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
 
-            if (((WinRT.IWinRTObject)this).NativeObject.TryAs(in iid, out ppv) >= 0)
+            if (((WinRT.IWinRTObject)this).NativeObject.TryAs(iid, out ppv) >= 0)
             {
                 return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.Handled;
             }

@@ -10,7 +10,17 @@ namespace ABI.Microsoft.Graphics.Canvas
     [global::System.Runtime.InteropServices.GuidAttribute("1A75B512-E9FA-49E6-A876-38CAE194013E")]
     interface ICanvasResourceCreatorWithDpi: global::Microsoft.Graphics.Canvas.ICanvasResourceCreatorWithDpi, global::Microsoft.Graphics.Canvas.ICanvasResourceCreator
     {
-        static readonly IntPtr AbiToProjectionVftablePtr;
+        static readonly IntPtr AbiToProjectionVftablePtr = ICanvasResourceCreatorWithDpiMethods.AbiToProjectionVftablePtr;
+
+        internal static unsafe IntPtr InitVtbl()
+        {
+            IntPtr vftbl = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(ICanvasResourceCreatorWithDpi), sizeof(global::WinRT.IInspectable.Vftbl) + sizeof(IntPtr) * 3);
+            *(global::WinRT.IInspectable.Vftbl*)vftbl = global::WinRT.IInspectable.Vftbl.AbiToProjectionVftable;
+            ((delegate* unmanaged[Stdcall]<IntPtr, float*, int>*)vftbl)[6] = &Do_Abi_get_Dpi_0;
+            ((delegate* unmanaged[Stdcall]<IntPtr, int, float*, int>*)vftbl)[7] = &Do_Abi_ConvertPixelsToDips_1;
+            ((delegate* unmanaged[Stdcall]<IntPtr, float, global::Microsoft.Graphics.Canvas.CanvasDpiRounding, int*, int>*)vftbl)[8] = &Do_Abi_ConvertDipsToPixels_2;
+            return vftbl;
+        }
 
         [global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new global::System.Type[] { typeof(global::System.Runtime.CompilerServices.CallConvStdcall) })]
         private static unsafe int Do_Abi_ConvertPixelsToDips_1(IntPtr thisPtr, int pixels, float* dips)

@@ -4,7 +4,7 @@ namespace Microsoft.Graphics.Canvas.Geometry
     [global::WinRT.WindowsRuntimeHelperTypeAttribute(typeof(global::ABI.Microsoft.Graphics.Canvas.Geometry.CanvasPathBuilder))]
     [global::ABI.Microsoft.Graphics.Canvas.Geometry.CanvasPathBuilderRcwFactory]
     [global::WinRT.ProjectedRuntimeClass(typeof(global::Microsoft.Graphics.Canvas.Geometry.ICanvasPathBuilder))]
-    public sealed class CanvasPathBuilder : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable, global::System.IEquatable<CanvasPathBuilder>
+    public sealed partial class CanvasPathBuilder : global::System.IDisposable, global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable, global::System.IEquatable<CanvasPathBuilder>
     {
         private global::System.IntPtr ThisPtr
         {
@@ -44,7 +44,7 @@ namespace Microsoft.Graphics.Canvas.Geometry
         }
         public CanvasPathBuilder(global::Microsoft.Graphics.Canvas.ICanvasResourceCreator resourceCreator)
         {
-            var thisPtr = global::ABI.Microsoft.Graphics.Canvas.Geometry.CanvasPathBuilder._ICanvasPathBuilderFactoryMethods.Create(_objRef_global__Microsoft_Graphics_Canvas_Geometry_ICanvasPathBuilderFactory, resourceCreator);
+            var thisPtr = _ICanvasPathBuilderFactoryMethods.Create(_objRef_global__Microsoft_Graphics_Canvas_Geometry_ICanvasPathBuilderFactory, resourceCreator);
             try
             {
                 _inner = global::WinRT.ComWrappersSupport.GetObjectReferenceForInterface(thisPtr, global::ABI.Microsoft.Graphics.Canvas.Geometry.ICanvasPathBuilderMethods.IID, false);

@@ -161,7 +161,7 @@ namespace Microsoft.Graphics.Canvas
 
         /// <summary>Gets the colors contained in the bitmap.</summary>
         /// <returns>The bitmap colors.</returns>
-        public Windows.UI.Color[] GetPixelColors() => global::ABI.Microsoft.Graphics.Canvas.ICanvasBitmapMethods.GetPixelColors(_objRef_global__Microsoft_Graphics_Canvas_ICanvasBitmap);
+        public global::Windows.UI.Color[] GetPixelColors() => global::ABI.Microsoft.Graphics.Canvas.ICanvasBitmapMethods.GetPixelColors(_objRef_global__Microsoft_Graphics_Canvas_ICanvasBitmap);
         
         /// <summary>Converts an integer number of pixels to DIPs.</summary>
         /// <param name="pixels">Number of pixels.</param>

@@ -7,7 +7,7 @@ namespace ABI.Microsoft.Graphics.Canvas
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct CanvasActiveLayer
     {
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.CanvasActiveLayer obj) => obj is not null ? MarshalInspectable<global::Microsoft.Graphics.Canvas.CanvasActiveLayer>.CreateMarshaler<WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasActiveLayerMethods.IID) : null;
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.CanvasActiveLayer obj) => obj is not null ? MarshalInspectable<global::Microsoft.Graphics.Canvas.CanvasActiveLayer>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasActiveLayerMethods.IID) : null;
 
         public static unsafe ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.CanvasActiveLayer obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasActiveLayerMethods.IID);
         public static unsafe IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
@@ -34,9 +34,9 @@ namespace ABI.Microsoft.Graphics.Canvas
     using global::System;
 
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    internal sealed class CanvasActiveLayerRcwFactoryAttribute : WinRT.WinRTImplementationTypeRcwFactoryAttribute
+    internal sealed class CanvasActiveLayerRcwFactoryAttribute : global::WinRT.WinRTImplementationTypeRcwFactoryAttribute
     {
-        public override object CreateInstance(WinRT.IInspectable inspectable)
+        public override object CreateInstance(global::WinRT.IInspectable inspectable)
         {
             return new global::Microsoft.Graphics.Canvas.CanvasActiveLayer(inspectable.ObjRef);
         }

@@ -7,7 +7,7 @@ namespace ABI.Microsoft.Graphics.Canvas
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct CanvasDevice
     {
-        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.CanvasDevice obj) => obj is not null ? MarshalInspectable<global::Microsoft.Graphics.Canvas.CanvasDevice>.CreateMarshaler<WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasDeviceMethods.IID) : null;
+        public static unsafe global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.CanvasDevice obj) => obj is not null ? MarshalInspectable<global::Microsoft.Graphics.Canvas.CanvasDevice>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasDeviceMethods.IID) : null;
 
         public static unsafe ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.CanvasDevice obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasDeviceMethods.IID);
         public static unsafe IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
@@ -34,9 +34,9 @@ namespace ABI.Microsoft.Graphics.Canvas
     using global::System;
 
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    internal sealed class CanvasDeviceRcwFactoryAttribute : WinRT.WinRTImplementationTypeRcwFactoryAttribute
+    internal sealed class CanvasDeviceRcwFactoryAttribute : global::WinRT.WinRTImplementationTypeRcwFactoryAttribute
     {
-        public override object CreateInstance(WinRT.IInspectable inspectable)
+        public override object CreateInstance(global::WinRT.IInspectable inspectable)
         {
             return new global::Microsoft.Graphics.Canvas.CanvasDevice(inspectable.ObjRef);
         }
