@@ -11,4 +11,18 @@ Console.WriteLine($"device.Device is the device: {device.Device == device}");
 device.DeviceLost += (sender, args) => Console.WriteLine($"DeviceLost raised, sender is the device: {sender == device}");
 device.RaiseDeviceLost();
 Console.WriteLine($"IsDeviceLost(0x887A0005): {device.IsDeviceLost(unchecked((int)0x887A0005))}, IsDeviceLost(0): {device.IsDeviceLost(0)}");
+
+// Offscreen drawing: a render target, a few drawing calls, the stand-in's log of them and one pixel.
+var target = new CanvasRenderTarget(device, 4, 3, 96);
+using (var session = target.CreateDrawingSession())
+{
+    session.Clear(Windows.UI.Color.FromArgb(255, 0, 0, 255));
+    session.DrawLine(new System.Numerics.Vector2(0, 0), new System.Numerics.Vector2(4, 3), Windows.UI.Color.FromArgb(255, 255, 0, 0), 1);
+    session.FillCircle(2, 1.5f, 1, Windows.UI.Color.FromArgb(255, 0, 255, 0));
+}
+Console.WriteLine($"render target {target.SizeInPixels.Width}x{target.SizeInPixels.Height} px, drawing log:");
+foreach (var entry in Win2DHost.DrawLog.Of(target).Entries)
+    Console.WriteLine($"  {entry}");
+Console.WriteLine($"pixel (0, 0) after Clear: {target.GetPixelColors()[0]}");
+
 device.Dispose();

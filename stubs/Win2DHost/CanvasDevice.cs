@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Win2DHost
 {
-    public sealed unsafe class CanvasDevice : ComObject
+    sealed unsafe class CanvasDevice : ComObject
     {
         static readonly IntPtr DeviceVtbl = Vtbl<CanvasDevice>(nameof(IsDeviceLost), nameof(RaiseDeviceLost), nameof(AddDeviceLost), nameof(RemoveDeviceLost));
         static readonly IntPtr ResourceCreatorVtbl = Vtbl<CanvasDevice>(nameof(GetDevice));

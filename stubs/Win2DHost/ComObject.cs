@@ -8,7 +8,7 @@ using System.Threading;
 
 namespace Win2DHost
 {
-    public abstract unsafe class ComObject
+    abstract unsafe class ComObject
     {
         const int E_NOINTERFACE = unchecked((int)0x80004002), RO_E_CLOSED = unchecked((int)0x80000013);
 
@@ -74,7 +74,7 @@ namespace Win2DHost
         public static T FromAbi<T>(IntPtr pointer) where T : ComObject => FromAbi(pointer) as T;
 
         /// <summary>Runs a vtable method's body on the object behind <paramref name="pointer"/> and answers its HRESULT.</summary>
-        protected static int Invoke<T>(IntPtr pointer, Action<T> body) where T : ComObject
+        internal static int Invoke<T>(IntPtr pointer, Action<T> body) where T : ComObject
         {
             try
             {
@@ -91,9 +91,9 @@ namespace Win2DHost
         }
 
         /// <summary>A vtable: IUnknown and IInspectable, then the given [UnmanagedCallersOnly] methods of <typeparamref name="T"/>.</summary>
-        protected static IntPtr Vtbl<T>(params string[] methods) => Vtbl(typeof(T), methods);
+        internal static IntPtr Vtbl<T>(params string[] methods) => Vtbl(typeof(T), methods);
 
-        static IntPtr Vtbl(Type type, string[] methods)
+        internal static IntPtr Vtbl(Type type, params string[] methods)
         {
             var common = new[] { nameof(QueryInterface), nameof(AddRefAbi), nameof(ReleaseAbi), nameof(GetIids), nameof(GetRuntimeClassName), nameof(GetTrustLevel) };
             var entries = common.Select(m => typeof(ComObject).GetMethod(m, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static))
@@ -156,6 +156,41 @@ namespace Win2DHost
             self.OnClose();
         });
 
+        /// <summary>Describes the object behind a pointer in a drawing log: a stand-in object by its ToString().</summary>
+        public static string Describe(IntPtr pointer) => pointer == IntPtr.Zero ? "null" : FromAbi(pointer)?.ToString() ?? "(managed object)";
+
+        /// <summary>IUnknown::QueryInterface of any COM pointer; the result carries a reference (InvalidCastException if not served).</summary>
+        public static IntPtr QueryInterface(IntPtr pointer, Guid iid)
+        {
+            IntPtr result;
+            Marshal.ThrowExceptionForHR(((delegate* unmanaged<IntPtr, Guid*, IntPtr*, int>)(*(IntPtr**)pointer)[0])(pointer, &iid, &result));
+            return result;
+        }
+
+        /// <summary>Calls a getter (vtable slot) of interface <paramref name="iid"/> on any object and returns its value.</summary>
+        public static T Get<T>(IntPtr pointer, Guid iid, int slot) where T : unmanaged
+        {
+            IntPtr self = QueryInterface(pointer, iid);
+            try
+            {
+                T value;
+                Marshal.ThrowExceptionForHR(((delegate* unmanaged<IntPtr, T*, int>)(*(IntPtr**)self)[slot])(self, &value));
+                return value;
+            }
+            finally
+            {
+                Release(self);
+            }
+        }
+
+        /// <summary>The stand-in device of any resource creator (ICanvasResourceCreator::get_Device).</summary>
+        public static CanvasDevice DeviceOf(IntPtr resourceCreator)
+        {
+            IntPtr device = Get<IntPtr>(resourceCreator, IID.ICanvasResourceCreator, 6);
+            Release(device);
+            return FromAbi<CanvasDevice>(device);
+        }
+
         /// <summary>IUnknown::AddRef and Release of any COM pointer.</summary>
         public static uint AddRef(IntPtr pointer) => ((delegate* unmanaged<IntPtr, uint>)(*(IntPtr**)pointer)[1])(pointer);
 
@@ -163,7 +198,7 @@ namespace Win2DHost
     }
 
     /// <summary>A native event: the handlers that native code was given (each a delegate pointer), and their tokens.</summary>
-    public sealed unsafe class NativeEvent
+    sealed unsafe class NativeEvent
     {
         static long lastToken;
         readonly Dictionary<long, IntPtr> handlers = new();
