@@ -25,4 +25,24 @@ foreach (var entry in Win2DHost.DrawLog.Of(target).Entries)
     Console.WriteLine($"  {entry}");
 Console.WriteLine($"pixel (0, 0) after Clear: {target.GetPixelColors()[0]}");
 
+// Geometry, text and brushes: a path, a text layout and a brush, drawn and printed from the stand-in's log.
+var pathBuilder = new Microsoft.Graphics.Canvas.Geometry.CanvasPathBuilder(device);
+pathBuilder.BeginFigure(new System.Numerics.Vector2(0, 0));
+pathBuilder.AddLine(new System.Numerics.Vector2(3, 0));
+pathBuilder.AddLine(new System.Numerics.Vector2(3, 2));
+pathBuilder.EndFigure(Microsoft.Graphics.Canvas.Geometry.CanvasFigureLoop.Closed);
+var format = new Microsoft.Graphics.Canvas.Text.CanvasTextFormat { FontFamily = "Arial", FontSize = 12 };
+var layout = new Microsoft.Graphics.Canvas.Text.CanvasTextLayout(device, "Win2D", format, 40, 16);
+var brush = new Microsoft.Graphics.Canvas.Brushes.CanvasSolidColorBrush(device, Windows.UI.Color.FromArgb(255, 255, 128, 0)) { Opacity = 0.5f };
+var page = new CanvasRenderTarget(device, 64, 32, 96);
+using (var session = page.CreateDrawingSession())
+{
+    session.FillGeometry(Microsoft.Graphics.Canvas.Geometry.CanvasGeometry.CreatePath(pathBuilder), Windows.UI.Color.FromArgb(255, 0, 0, 0));
+    session.DrawTextLayout(layout, 2, 2, Windows.UI.Color.FromArgb(255, 0, 0, 0));
+    session.FillRectangle(0, 20, 64, 12, brush);
+}
+Console.WriteLine($"text layout bounds: {layout.LayoutBounds}; drawing log:");
+foreach (var entry in Win2DHost.DrawLog.Of(page).Entries)
+    Console.WriteLine($"  {entry}");
+
 device.Dispose();

@@ -154,7 +154,7 @@ namespace Win2DHost
         [UnmanagedCallersOnly]
         static int FillRectangleWithBrush(IntPtr pointer, float x, float y, float w, float h, IntPtr brush) => Invoke<CanvasDrawingSession>(pointer, self =>
         {
-            self.Log("FillRectangle", x, y, w, h, Brushes.Describe(brush));
+            self.Log("FillRectangle", x, y, w, h, CanvasBrush.Describe(brush));
             self.Include(new Rect(x, y, w, h));
         });
 
@@ -182,14 +182,14 @@ namespace Win2DHost
         [UnmanagedCallersOnly]
         static int FillCircleWithBrush(IntPtr pointer, Vector2 center, float radius, IntPtr brush) => Invoke<CanvasDrawingSession>(pointer, self =>
         {
-            self.Log("FillCircle", center, radius, Brushes.Describe(brush));
+            self.Log("FillCircle", center, radius, CanvasBrush.Describe(brush));
             self.Include(Around(center, radius));
         });
 
         [UnmanagedCallersOnly]
         static int FillCircleAtWithBrush(IntPtr pointer, float x, float y, float radius, IntPtr brush) => Invoke<CanvasDrawingSession>(pointer, self =>
         {
-            self.Log("FillCircle", x, y, radius, Brushes.Describe(brush));
+            self.Log("FillCircle", x, y, radius, CanvasBrush.Describe(brush));
             self.Include(Around(new Vector2(x, y), radius));
         });
 
@@ -209,22 +209,37 @@ namespace Win2DHost
 
         [UnmanagedCallersOnly]
         static int DrawText(IntPtr pointer, IntPtr text, Vector2 point, IntPtr brush, IntPtr format) =>
-            Invoke<CanvasDrawingSession>(pointer, self => self.Log("DrawText", WinRT.MarshalString.FromAbi(text), point, Brushes.Describe(brush), format));
+            Invoke<CanvasDrawingSession>(pointer, self => self.Log("DrawText", WinRT.MarshalString.FromAbi(text), point, CanvasBrush.Describe(brush), format));
 
         [UnmanagedCallersOnly]
-        static int DrawGeometry(IntPtr pointer, IntPtr geometry, Color color, float strokeWidth, IntPtr strokeStyle) =>
-            Invoke<CanvasDrawingSession>(pointer, self => self.Log("DrawGeometry", geometry, color, strokeWidth, strokeStyle));
+        static int DrawGeometry(IntPtr pointer, IntPtr geometry, Color color, float strokeWidth, IntPtr strokeStyle) => Invoke<CanvasDrawingSession>(pointer, self =>
+        {
+            self.Log("DrawGeometry", geometry, color, strokeWidth, strokeStyle);
+            Rect bounds = FromAbi<CanvasGeometry>(geometry).Bounds;
+            self.Include(new Rect(bounds.X - strokeWidth / 2, bounds.Y - strokeWidth / 2, bounds.Width + strokeWidth, bounds.Height + strokeWidth));
+        });
 
         [UnmanagedCallersOnly]
-        static int FillGeometry(IntPtr pointer, IntPtr geometry, Color color) => Invoke<CanvasDrawingSession>(pointer, self => self.Log("FillGeometry", geometry, color));
+        static int FillGeometry(IntPtr pointer, IntPtr geometry, Color color) => Invoke<CanvasDrawingSession>(pointer, self =>
+        {
+            self.Log("FillGeometry", geometry, color);
+            self.Include(FromAbi<CanvasGeometry>(geometry).Bounds);
+        });
+
+        void DrawTextLayout(IntPtr textLayout, Vector2 point, params object[] arguments)
+        {
+            Log("DrawTextLayout", [textLayout, .. arguments]);
+            Rect bounds = FromAbi<CanvasTextLayout>(textLayout).LayoutBounds;
+            Include(new Rect(bounds.X + point.X, bounds.Y + point.Y, bounds.Width, bounds.Height));
+        }
 
         [UnmanagedCallersOnly]
         static int DrawTextLayout(IntPtr pointer, IntPtr textLayout, Vector2 point, Color color) =>
-            Invoke<CanvasDrawingSession>(pointer, self => self.Log("DrawTextLayout", textLayout, point, color));
+            Invoke<CanvasDrawingSession>(pointer, self => self.DrawTextLayout(textLayout, point, point, color));
 
         [UnmanagedCallersOnly]
         static int DrawTextLayoutAt(IntPtr pointer, IntPtr textLayout, float x, float y, Color color) =>
-            Invoke<CanvasDrawingSession>(pointer, self => self.Log("DrawTextLayout", textLayout, x, y, color));
+            Invoke<CanvasDrawingSession>(pointer, self => self.DrawTextLayout(textLayout, new Vector2(x, y), x, y, color));
 
         [UnmanagedCallersOnly]
         static int CreateLayer(IntPtr pointer, float opacity, IntPtr clipGeometry, IntPtr* layer) => Invoke<CanvasDrawingSession>(pointer, self =>
@@ -298,11 +313,5 @@ namespace Win2DHost
         [UnmanagedCallersOnly]
         static int Create(IntPtr pointer, IntPtr resourceCreator, IntPtr* commandList) =>
             Invoke<CanvasCommandListFactory>(pointer, self => *commandList = new CanvasCommandList(DeviceOf(resourceCreator)).GetInterface(IID.ICanvasCommandList));
-    }
-
-    /// <summary>Brushes in a drawing log (issue 5 brings the brush runtime classes).</summary>
-    static class Brushes
-    {
-        public static object Describe(IntPtr brush) => brush;
     }
 }
