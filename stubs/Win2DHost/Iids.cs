@@ -4,7 +4,7 @@ using System;
 
 namespace Win2DHost
 {
-    static class IID
+    static partial class IID
     {
         public static readonly Guid IUnknown = new("00000000-0000-0000-C000-000000000046");
         public static readonly Guid IInspectable = new("AF86E2E0-B12D-4C6A-9C5A-D7AA65101E90");

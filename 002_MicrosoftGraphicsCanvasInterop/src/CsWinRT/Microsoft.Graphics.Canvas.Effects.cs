@@ -1,7 +1,6 @@
 using ABI.Microsoft.Graphics.Canvas;
 using ABI.Windows.Graphics.Effects;
 using Microsoft.Graphics.Canvas.Effects;
-using Microsoft.UI.Interop;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
@@ -30,8 +29,8 @@ namespace ABI.Microsoft.Graphics.Canvas.Effects
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct CompositeEffect
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.Effects.CompositeEffect obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.Effects.CompositeEffect>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.ICompositeEffectMethods.IID, unwrapIfActivationFactory: true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.Effects.CompositeEffect obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.ICompositeEffectMethods.IID, unwrapIfActivationFactory: true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.Effects.CompositeEffect obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.Effects.CompositeEffect>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.ICompositeEffectMethods.IID, unwrapObject: true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.Effects.CompositeEffect obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.ICompositeEffectMethods.IID, unwrapObject: true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::Microsoft.Graphics.Canvas.Effects.CompositeEffect FromAbi(global::System.IntPtr thisPtr) => global::Microsoft.Graphics.Canvas.Effects.CompositeEffect.FromAbi(thisPtr);
 
@@ -59,8 +58,8 @@ namespace ABI.Microsoft.Graphics.Canvas.Effects
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct GaussianBlurEffect
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.Effects.GaussianBlurEffect obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.Effects.GaussianBlurEffect>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IGaussianBlurEffectMethods.IID, unwrapIfActivationFactory: true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.Effects.GaussianBlurEffect obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IGaussianBlurEffectMethods.IID, unwrapIfActivationFactory: true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.Effects.GaussianBlurEffect obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.Effects.GaussianBlurEffect>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IGaussianBlurEffectMethods.IID, unwrapObject: true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.Effects.GaussianBlurEffect obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IGaussianBlurEffectMethods.IID, unwrapObject: true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::Microsoft.Graphics.Canvas.Effects.GaussianBlurEffect FromAbi(global::System.IntPtr thisPtr) => global::Microsoft.Graphics.Canvas.Effects.GaussianBlurEffect.FromAbi(thisPtr);
 
@@ -88,8 +87,8 @@ namespace ABI.Microsoft.Graphics.Canvas.Effects
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct HueRotationEffect
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.Effects.HueRotationEffect obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.Effects.HueRotationEffect>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IHueRotationEffectMethods.IID, unwrapIfActivationFactory: true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.Effects.HueRotationEffect obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IHueRotationEffectMethods.IID, unwrapIfActivationFactory: true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.Effects.HueRotationEffect obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.Effects.HueRotationEffect>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IHueRotationEffectMethods.IID, unwrapObject: true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.Effects.HueRotationEffect obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IHueRotationEffectMethods.IID, unwrapObject: true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::Microsoft.Graphics.Canvas.Effects.HueRotationEffect FromAbi(global::System.IntPtr thisPtr) => global::Microsoft.Graphics.Canvas.Effects.HueRotationEffect.FromAbi(thisPtr);
 
@@ -118,7 +117,7 @@ namespace ABI.Microsoft.Graphics.Canvas.Effects
     [Guid("0EF96F8C-9B5E-4BF0-A399-AAD8CE53DB55")]
     interface ICanvasEffect : global::Microsoft.Graphics.Canvas.Effects.ICanvasEffect
     {
-        static readonly IntPtr AbiToProjectionVftablePtr;
+        static readonly IntPtr AbiToProjectionVftablePtr = ICanvasEffectMethods.AbiToProjectionVftablePtr;
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvStdcall) })]
         private unsafe static int Do_Abi_InvalidateSourceRectangle_4(IntPtr thisPtr, IntPtr resourceCreator, uint sourceIndex, global::Windows.Foundation.Rect invalidRectangle)
@@ -183,6 +182,94 @@ namespace ABI.Microsoft.Graphics.Canvas.Effects
             return 0;
         }
 
+        [global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new global::System.Type[] { typeof(global::System.Runtime.CompilerServices.CallConvStdcall) })]
+        private static unsafe int Do_Abi_get_BufferPrecision_2(IntPtr thisPtr, IntPtr* value)
+        {
+            *value = default;
+            try
+            {
+                *value = global::WinRT.MarshalInterface<global::Microsoft.Graphics.Canvas.CanvasBufferPrecision?>.FromManaged(global::WinRT.ComWrappersSupport.FindObject<global::Microsoft.Graphics.Canvas.Effects.ICanvasEffect>(thisPtr).BufferPrecision);
+            }
+            catch (Exception __exception__)
+            {
+                global::WinRT.ExceptionHelpers.SetErrorInfo(__exception__);
+                return global::WinRT.ExceptionHelpers.GetHRForException(__exception__);
+            }
+            return 0;
+        }
+
+        [global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new global::System.Type[] { typeof(global::System.Runtime.CompilerServices.CallConvStdcall) })]
+        private static unsafe int Do_Abi_GetInvalidRectangles_5(IntPtr thisPtr, IntPtr resourceCreator, int* __resultSize, global::Windows.Foundation.Rect** result)
+        {
+            *__resultSize = default;
+            *result = default;
+            try
+            {
+                var __result = global::WinRT.ComWrappersSupport.FindObject<global::Microsoft.Graphics.Canvas.Effects.ICanvasEffect>(thisPtr).GetInvalidRectangles(global::WinRT.MarshalInterface<global::Microsoft.Graphics.Canvas.ICanvasResourceCreatorWithDpi>.FromAbi(resourceCreator));
+                (*__resultSize, var __data) = global::WinRT.MarshalBlittable<global::Windows.Foundation.Rect>.FromManagedArray(__result);
+                *result = (global::Windows.Foundation.Rect*)__data;
+            }
+            catch (Exception __exception__)
+            {
+                global::WinRT.ExceptionHelpers.SetErrorInfo(__exception__);
+                return global::WinRT.ExceptionHelpers.GetHRForException(__exception__);
+            }
+            return 0;
+        }
+
+        [global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new global::System.Type[] { typeof(global::System.Runtime.CompilerServices.CallConvStdcall) })]
+        private static unsafe int Do_Abi_GetRequiredSourceRectangle_6(IntPtr thisPtr, IntPtr resourceCreator, global::Windows.Foundation.Rect outputRectangle, IntPtr sourceEffect, uint sourceIndex, global::Windows.Foundation.Rect sourceBounds, global::Windows.Foundation.Rect* result)
+        {
+            *result = default;
+            try
+            {
+                *result = global::WinRT.ComWrappersSupport.FindObject<global::Microsoft.Graphics.Canvas.Effects.ICanvasEffect>(thisPtr).GetRequiredSourceRectangle(global::WinRT.MarshalInterface<global::Microsoft.Graphics.Canvas.ICanvasResourceCreatorWithDpi>.FromAbi(resourceCreator), outputRectangle, global::WinRT.MarshalInterface<global::Microsoft.Graphics.Canvas.Effects.ICanvasEffect>.FromAbi(sourceEffect), sourceIndex, sourceBounds);
+            }
+            catch (Exception __exception__)
+            {
+                global::WinRT.ExceptionHelpers.SetErrorInfo(__exception__);
+                return global::WinRT.ExceptionHelpers.GetHRForException(__exception__);
+            }
+            return 0;
+        }
+
+        [global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new global::System.Type[] { typeof(global::System.Runtime.CompilerServices.CallConvStdcall) })]
+        private static unsafe int Do_Abi_GetRequiredSourceRectangles_7(IntPtr thisPtr, IntPtr resourceCreator, global::Windows.Foundation.Rect outputRectangle, int __sourceEffectsSize, IntPtr sourceEffects, int __sourceIndicesSize, uint* sourceIndices, int __sourceBoundsSize, global::Windows.Foundation.Rect* sourceBounds, int* __resultSize, global::Windows.Foundation.Rect** result)
+        {
+            *__resultSize = default;
+            *result = default;
+            try
+            {
+                var __result = global::WinRT.ComWrappersSupport.FindObject<global::Microsoft.Graphics.Canvas.Effects.ICanvasEffect>(thisPtr).GetRequiredSourceRectangles(global::WinRT.MarshalInterface<global::Microsoft.Graphics.Canvas.ICanvasResourceCreatorWithDpi>.FromAbi(resourceCreator), outputRectangle,
+                    global::WinRT.MarshalInterface<global::Microsoft.Graphics.Canvas.Effects.ICanvasEffect>.FromAbiArray((__sourceEffectsSize, sourceEffects)),
+                    global::WinRT.MarshalBlittable<uint>.FromAbiArray((__sourceIndicesSize, (IntPtr)sourceIndices)),
+                    global::WinRT.MarshalBlittable<global::Windows.Foundation.Rect>.FromAbiArray((__sourceBoundsSize, (IntPtr)sourceBounds)));
+                (*__resultSize, var __data) = global::WinRT.MarshalBlittable<global::Windows.Foundation.Rect>.FromManagedArray(__result);
+                *result = (global::Windows.Foundation.Rect*)__data;
+            }
+            catch (Exception __exception__)
+            {
+                global::WinRT.ExceptionHelpers.SetErrorInfo(__exception__);
+                return global::WinRT.ExceptionHelpers.GetHRForException(__exception__);
+            }
+            return 0;
+        }
+
+        internal static unsafe IntPtr InitVtbl()
+        {
+            IntPtr vftbl = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(ICanvasEffect), sizeof(global::WinRT.IInspectable.Vftbl) + sizeof(IntPtr) * 8);
+            *(global::WinRT.IInspectable.Vftbl*)vftbl = global::WinRT.IInspectable.Vftbl.AbiToProjectionVftable;
+            ((delegate* unmanaged[Stdcall]<IntPtr, byte*, int>*)vftbl)[6] = &Do_Abi_get_CacheOutput_0;
+            ((delegate* unmanaged[Stdcall]<IntPtr, byte, int>*)vftbl)[7] = &Do_Abi_put_CacheOutput_1;
+            ((delegate* unmanaged[Stdcall]<IntPtr, IntPtr*, int>*)vftbl)[8] = &Do_Abi_get_BufferPrecision_2;
+            ((delegate* unmanaged[Stdcall]<IntPtr, IntPtr, int>*)vftbl)[9] = &Do_Abi_put_BufferPrecision_3;
+            ((delegate* unmanaged[Stdcall]<IntPtr, IntPtr, uint, global::Windows.Foundation.Rect, int>*)vftbl)[10] = &Do_Abi_InvalidateSourceRectangle_4;
+            ((delegate* unmanaged[Stdcall]<IntPtr, IntPtr, int*, global::Windows.Foundation.Rect**, int>*)vftbl)[11] = &Do_Abi_GetInvalidRectangles_5;
+            ((delegate* unmanaged[Stdcall]<IntPtr, IntPtr, global::Windows.Foundation.Rect, IntPtr, uint, global::Windows.Foundation.Rect, global::Windows.Foundation.Rect*, int>*)vftbl)[12] = &Do_Abi_GetRequiredSourceRectangle_6;
+            ((delegate* unmanaged[Stdcall]<IntPtr, IntPtr, global::Windows.Foundation.Rect, int, IntPtr, int, uint*, int, global::Windows.Foundation.Rect*, int*, global::Windows.Foundation.Rect**, int>*)vftbl)[13] = &Do_Abi_GetRequiredSourceRectangles_7;
+            return vftbl;
+        }
+
 
         void global::Microsoft.Graphics.Canvas.Effects.ICanvasEffect.InvalidateSourceRectangle(global::Microsoft.Graphics.Canvas.ICanvasResourceCreatorWithDpi resourceCreator, uint sourceIndex, global::Windows.Foundation.Rect invalidRectangle) => global::ABI.Microsoft.Graphics.Canvas.Effects.ICanvasEffectMethods.InvalidateSourceRectangle(((global::WinRT.IWinRTObject)this).GetObjectReferenceForType(typeof(global::Microsoft.Graphics.Canvas.Effects.ICanvasEffect).TypeHandle), resourceCreator, sourceIndex, invalidRectangle);
         global::Windows.Foundation.Rect[] global::Microsoft.Graphics.Canvas.Effects.ICanvasEffect.GetInvalidRectangles(global::Microsoft.Graphics.Canvas.ICanvasResourceCreatorWithDpi resourceCreator) => global::ABI.Microsoft.Graphics.Canvas.Effects.ICanvasEffectMethods.GetInvalidRectangles(((global::WinRT.IWinRTObject)this).GetObjectReferenceForType(typeof(global::Microsoft.Graphics.Canvas.Effects.ICanvasEffect).TypeHandle), resourceCreator);
@@ -198,8 +285,8 @@ namespace ABI.Microsoft.Graphics.Canvas.Effects
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct SaturationEffect
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.Effects.SaturationEffect obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.Effects.SaturationEffect>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.ISaturationEffectMethods.IID, unwrapIfActivationFactory: true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.Effects.SaturationEffect obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.ISaturationEffectMethods.IID, unwrapIfActivationFactory: true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.Effects.SaturationEffect obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.Effects.SaturationEffect>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.ISaturationEffectMethods.IID, unwrapObject: true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.Effects.SaturationEffect obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.ISaturationEffectMethods.IID, unwrapObject: true);
         public static global::System.IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::Microsoft.Graphics.Canvas.Effects.SaturationEffect FromAbi(global::System.IntPtr thisPtr) => global::Microsoft.Graphics.Canvas.Effects.SaturationEffect.FromAbi(thisPtr);
 

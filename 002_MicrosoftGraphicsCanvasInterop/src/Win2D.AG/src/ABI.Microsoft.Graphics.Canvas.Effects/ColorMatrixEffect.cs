@@ -8,8 +8,8 @@ namespace ABI.Microsoft.Graphics.Canvas.Effects
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     public struct ColorMatrixEffect
     {
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IColorMatrixEffectMethods.IID, unwrapWinRTClassObject: true) : null;
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IColorMatrixEffectMethods.IID, unwrapWinRTClassObject: true);
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IColorMatrixEffectMethods.IID, unwrapObject: true) : null;
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.Effects.IColorMatrixEffectMethods.IID, unwrapObject: true);
         public static IntPtr GetAbi(global::WinRT.IObjectReference value) => value is not null ? global::WinRT.MarshalInterfaceHelper<object>.GetAbi(value) : default;
         public static global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect FromAbi(IntPtr thisPtr) => global::Microsoft.Graphics.Canvas.Effects.ColorMatrixEffect.FromAbi(thisPtr);
 
