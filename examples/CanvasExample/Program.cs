@@ -45,4 +45,10 @@ Console.WriteLine($"text layout bounds: {layout.LayoutBounds}; drawing log:");
 foreach (var entry in Win2DHost.DrawLog.Of(page).Entries)
     Console.WriteLine($"  {entry}");
 
+// An effect over a bitmap, drawn on a render target; the stand-in logs the effect graph that was drawn.
+var blur = new Microsoft.Graphics.Canvas.Effects.GaussianBlurEffect { Name = "blur", BlurAmount = 4, BorderMode = Microsoft.Graphics.Canvas.Effects.EffectBorderMode.Hard, Source = target };
+using (var session = page.CreateDrawingSession())
+    session.DrawImage(blur, 10, 20);
+Console.WriteLine($"blur bounds: {blur.GetBounds(device)}; drawn: {Win2DHost.DrawLog.Of(page).Entries[^1]}");
+
 device.Dispose();
