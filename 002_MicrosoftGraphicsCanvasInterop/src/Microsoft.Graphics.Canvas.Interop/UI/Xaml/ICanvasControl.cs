@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.WindowsRuntime;
 using System.Threading;
-using ABI.Microsoft.Graphics.Canvas.Interop;
 using WinRT;
 using WinRT.Interop;
 
