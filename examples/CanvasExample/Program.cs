@@ -51,4 +51,10 @@ using (var session = page.CreateDrawingSession())
     session.DrawImage(blur, 10, 20);
 Console.WriteLine($"blur bounds: {blur.GetBounds(device)}; drawn: {Win2DHost.DrawLog.Of(page).Entries[^1]}");
 
+// A XAML CanvasControl whose Draw handler draws, loaded into a window by the XAML host (here the stand-in's call).
+var control = new Microsoft.Graphics.Canvas.UI.Xaml.CanvasControl();
+control.Draw += (sender, args) => args.DrawingSession.DrawCircle(new System.Numerics.Vector2(50, 25), 20, Windows.UI.Color.FromArgb(255, 255, 255, 0), 2);
+Win2DHost.XamlHost.Load(control, 100, 50);
+Console.WriteLine($"CanvasControl loaded at 100x50, drawing log: {Win2DHost.DrawLog.Of(control)}");
+
 device.Dispose();
