@@ -286,10 +286,8 @@ namespace Win2DHost
 
         public void Include(Rect drawn)
         {
-            bounds = bounds is Rect current ? Union(current, drawn) : drawn;
+            bounds = bounds is Rect current ? CanvasGeometry.Union(current, drawn) : drawn;
         }
-
-        static Rect Union(Rect a, Rect b) => new(new Point(Math.Min(a.Left, b.Left), Math.Min(a.Top, b.Top)), new Point(Math.Max(a.Right, b.Right), Math.Max(a.Bottom, b.Bottom)));
 
         public override string ToString() => $"CanvasCommandList[{Log}]";
 
