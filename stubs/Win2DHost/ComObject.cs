@@ -150,11 +150,14 @@ namespace Win2DHost
         }
 
         [UnmanagedCallersOnly]
-        static int Close(IntPtr pointer) => Invoke<ComObject>(pointer, self =>
+        static int Close(IntPtr pointer) => Invoke<ComObject>(pointer, self => self.Close());
+
+        /// <summary>IClosable.Close: the object answers RO_E_CLOSED from then on.</summary>
+        internal void Close()
         {
-            self.Closed = true;
-            self.OnClose();
-        });
+            Closed = true;
+            OnClose();
+        }
 
         /// <summary>Describes the object behind a pointer in a drawing log: a stand-in object by its ToString().</summary>
         public static string Describe(IntPtr pointer) => pointer == IntPtr.Zero ? "null" : FromAbi(pointer)?.ToString() ?? "(managed object)";

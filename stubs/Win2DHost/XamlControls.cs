@@ -77,9 +77,7 @@ namespace Win2DHost
             var session = new CanvasDrawingSession(this);
             session.Log("Clear", ClearColor);
             Raise(draw, args(session));
-            IntPtr closable = session.GetInterface(IID.IClosable);
-            ((delegate* unmanaged<IntPtr, int>)(*(IntPtr**)closable)[6])(closable);
-            Release(closable);
+            session.Close();
         }
     }
 
