@@ -10,7 +10,13 @@ namespace Win2DHost
         static readonly IntPtr ResourceCreatorVtbl = Vtbl<CanvasDevice>(nameof(GetDevice));
         static readonly int[] DeviceLostHResults = [unchecked((int)0x887A0005), unchecked((int)0x887A0006), unchecked((int)0x887A0007), unchecked((int)0x887A0020), unchecked((int)0x8899000C)];
 
-        internal static readonly CanvasDevice Shared = new();
+        static CanvasDevice shared = new();
+
+        /// <summary>The shared device; a new one once the current one is closed.</summary>
+        internal static CanvasDevice Shared
+        {
+            get { lock (DeviceLostHResults) return shared.Closed ? shared = new() : shared; }
+        }
 
         readonly NativeEvent deviceLost = new();
 

@@ -150,9 +150,9 @@ namespace Win2DHost
         }
 
         [UnmanagedCallersOnly]
-        static int Close(IntPtr pointer) => Invoke<ComObject>(pointer, self => self.Close());
+        static int Close(IntPtr pointer) => FromAbi(pointer).Closed ? 0 : Invoke<ComObject>(pointer, self => self.Close());
 
-        /// <summary>IClosable.Close: the object answers RO_E_CLOSED from then on.</summary>
+        /// <summary>IClosable.Close: the object answers RO_E_CLOSED from then on (a second Close does nothing).</summary>
         internal void Close()
         {
             Closed = true;

@@ -287,7 +287,7 @@ namespace Win2DHost
 
         [UnmanagedCallersOnly]
         static int PutTargetElapsedTime(IntPtr pointer, ABI.System.TimeSpan value) =>
-            Invoke<CanvasAnimatedControl>(pointer, self => self.Change(() => self.targetElapsedTime = ABI.System.TimeSpan.FromAbi(value)));
+            Invoke<CanvasAnimatedControl>(pointer, self => self.Change(() => self.targetElapsedTime = ABI.System.TimeSpan.FromAbi(value) > TimeSpan.Zero ? ABI.System.TimeSpan.FromAbi(value) : throw new ArgumentException()));
 
         [UnmanagedCallersOnly]
         static int GetTargetElapsedTime(IntPtr pointer, ABI.System.TimeSpan* value) =>
