@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Pipes;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using TrustedUninstaller.GUI.Dispatch;
 using TrustedUninstaller.GUI.Utils;
@@ -9,8 +10,8 @@ using Xunit;
 
 namespace Utils.Tests
 {
-    // Each test serves its own pipe: ServerPipe reads through a fresh buffered reader per call,
-    // and a timed-out receive leaves its aborted reader on the pipe.
+    // Each test serves its own pipe: ServerPipe keeps one buffered reader, and the line that a timed-out receive
+    // was waiting for, per pipe.
     public class ServerPipeTests
     {
         sealed class Client : IDisposable
@@ -51,6 +52,10 @@ namespace Utils.Tests
                 client.Writer.WriteLine("other");
                 var error = Assert.Throws<Exception>(() => ServerPipe.WaitForClientString("ready"));
                 Assert.Equal("End of WaitForClientString was reached.", error.Message);
+                // Lines that come in one write, each after a byte-order mark as ServerPipe's own writer sends them.
+                client.Writer.Write("\uFEFFfirst\n\uFEFFsecond\n");
+                Assert.Equal("first", ServerPipe.WaitForClientString());
+                Assert.Equal("second", ServerPipe.WaitForClientString("second"));
             }
         }
 
@@ -68,11 +73,13 @@ namespace Utils.Tests
         }
 
         [Fact]
-        public void WaitForClientString_WithTimeout_ReturnsNullWhenNothingComes()
+        public void WaitForClientString_WithTimeout_ReturnsNullWhenNothingComes_AndTheNextCallGetsTheLateLine()
         {
-            using (new Client())
+            using (var client = new Client())
             {
                 Assert.Null(ServerPipe.WaitForClientString(200));
+                client.Writer.WriteLine("late");
+                Assert.Equal("late", ServerPipe.WaitForClientString(10000));
             }
         }
 
@@ -83,6 +90,9 @@ namespace Utils.Tests
             {
                 client.Writer.WriteLine("async");
                 Assert.Equal("async", await ServerPipe.WaitForClientStringAsync(10000, "async"));
+                client.Writer.WriteLine("other");
+                var error = await Assert.ThrowsAsync<Exception>(() => ServerPipe.WaitForClientStringAsync(10000, "async"));
+                Assert.Equal("End of WaitForClientString was reached.", error.Message);
             }
         }
 
@@ -93,6 +103,14 @@ namespace Utils.Tests
             {
                 ServerPipe.SendStringToClient("answer", false);
                 Assert.Equal("answer", client.Reader.ReadLine());
+                // Two long lines sent at once, each more than the pipe holds, reach the client whole.
+                string a = new string('a', 1 << 20), b = new string('b', 1 << 20);
+                var sends = new[] { Task.Run(() => ServerPipe.SendStringToClient(a, false)), Task.Run(() => ServerPipe.SendStringToClient(b, false)) };
+                Thread.Sleep(200);
+                var received = new[] { client.Reader.ReadLine().TrimStart('\uFEFF'), client.Reader.ReadLine().TrimStart('\uFEFF') };
+                Task.WaitAll(sends);
+                Assert.Contains(a, received);
+                Assert.Contains(b, received);
             }
         }
 

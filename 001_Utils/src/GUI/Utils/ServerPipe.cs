@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Pipes;
+using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -12,6 +13,22 @@ namespace TrustedUninstaller.GUI.Utils
     public class ServerPipe
     {
         static NamedPipeServerStream CurrentPipe => PipeManagement.CurrentPipe;
+        static readonly object ReadLock = new object(), SendLock = new object();
+        static StreamReader reader;
+        // A line read that outlived a timed wait; the next wait takes its line.
+        static Task<string> pendingLine;
+
+        static string ReadLine()
+        {
+            if (reader?.BaseStream != CurrentPipe)
+            {
+                reader = new StreamReader(CurrentPipe, Encoding.UTF8, true, 1024, true);
+                pendingLine = null;
+            }
+            string line = (pendingLine ?? (pendingLine = reader.ReadLineAsync())).GetAwaiter().GetResult();
+            pendingLine = null;
+            return line?.TrimStart('\uFEFF');
+        }
         
         [CanBeNull]
         public static string WaitForClientString(int timeout, string text = null)
@@ -22,11 +39,12 @@ namespace TrustedUninstaller.GUI.Utils
             Func<string, string> method = WaitForClientString;
             ManualResetEvent mre = new ManualResetEvent(false);
             string responseString = null;
+            ExceptionDispatchInfo error = null;
             Thread thread = new Thread(
                 () =>
                 {
-                    IAsyncResult result = method.BeginInvoke(text, null, null);
-                    responseString = method.EndInvoke(result);
+                    try { responseString = method(text); }
+                    catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
                     mre.Set();
                 }
             );
@@ -37,24 +55,26 @@ namespace TrustedUninstaller.GUI.Utils
                 thread.Abort();
                 return null;
             }
+            mre.Dispose();
+            error?.Throw();
             return responseString;
         }
         
         public static string WaitForClientString(string text = null)
         {
-            using (StreamReader reader = new StreamReader(CurrentPipe, Encoding.UTF8, true, 1024, true))
+            lock (ReadLock)
             {
                 if (text == null)
                 {
                     string output;
-                    while ((output = reader.ReadLine()) != null)
+                    while ((output = ReadLine()) != null)
                     {
                         return output;
                     }
                 }
                 else
                 {
-                    string response = reader.ReadLine();
+                    string response = ReadLine();
                     if (response == text)
                     {
                         return response;
@@ -81,11 +101,13 @@ namespace TrustedUninstaller.GUI.Utils
             }
             Action<string, bool> method = SendStringToClient;
             ManualResetEvent mre = new ManualResetEvent(false);
+            ExceptionDispatchInfo error = null;
             Thread thread = new Thread(
                 () =>
                 {
                     IAsyncResult result = method.BeginInvoke(text, true, null, null);
-                    method.EndInvoke(result);
+                    try { method.EndInvoke(result); }
+                    catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
                     mre.Set();
                 }
             );
@@ -96,11 +118,14 @@ namespace TrustedUninstaller.GUI.Utils
                 thread.Abort();
                 return false;
             }
+            mre.Dispose();
+            error?.Throw();
             return true;
         }
 
         public static void SendStringToClient(string text, bool waitForDrain = true)
         {
+            lock (SendLock)
             using (StreamWriter writer = new StreamWriter(CurrentPipe, Encoding.UTF8, 1024, true))
             {
                 writer.AutoFlush = true;
