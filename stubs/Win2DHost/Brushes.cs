@@ -71,7 +71,7 @@ namespace Win2DHost
     sealed unsafe class CanvasImageBrush(CanvasDevice device, string image)
         : CanvasBrush("Microsoft.Graphics.Canvas.Brushes.CanvasImageBrush", device, (IID.ICanvasImageBrush, ImageBrushVtbl))
     {
-        static readonly IntPtr ImageBrushVtbl = Vtbl<CanvasImageBrush>(nameof(SetExtendX), nameof(SetExtendY));
+        static readonly IntPtr ImageBrushVtbl = Vtbl<CanvasImageBrush>(null, null, null, nameof(SetExtendX), null, nameof(SetExtendY));
 
         CanvasEdgeBehavior extendX = CanvasEdgeBehavior.Clamp, extendY = CanvasEdgeBehavior.Clamp;
 
@@ -87,7 +87,7 @@ namespace Win2DHost
     [RuntimeClass("Microsoft.Graphics.Canvas.Brushes.CanvasImageBrush")]
     sealed unsafe class CanvasImageBrushFactory() : ActivationFactory((IID.ICanvasImageBrushFactory, FactoryVtbl))
     {
-        static readonly IntPtr FactoryVtbl = Vtbl<CanvasImageBrushFactory>(nameof(CreateWithImage));
+        static readonly IntPtr FactoryVtbl = Vtbl<CanvasImageBrushFactory>(null, nameof(CreateWithImage));
 
         [UnmanagedCallersOnly]
         static int CreateWithImage(IntPtr pointer, IntPtr resourceCreator, IntPtr image, IntPtr* brush) =>

@@ -10,7 +10,7 @@ namespace Win2DHost
 {
     abstract unsafe class ComObject
     {
-        const int E_NOINTERFACE = unchecked((int)0x80004002), RO_E_CLOSED = unchecked((int)0x80000013);
+        const int E_NOINTERFACE = unchecked((int)0x80004002), E_NOTIMPL = unchecked((int)0x80004001), RO_E_CLOSED = unchecked((int)0x80000013);
 
         readonly string runtimeClassName;
         readonly (Guid iid, IntPtr vtable)[] interfaces;
@@ -90,14 +90,16 @@ namespace Win2DHost
             }
         }
 
-        /// <summary>A vtable: IUnknown and IInspectable, then the given [UnmanagedCallersOnly] methods of <typeparamref name="T"/>.</summary>
+        /// <summary>A vtable: IUnknown and IInspectable, then the given [UnmanagedCallersOnly] methods of <typeparamref name="T"/>
+        /// (null: a method of the real interface that nothing here calls, answering E_NOTIMPL).</summary>
         internal static IntPtr Vtbl<T>(params string[] methods) => Vtbl(typeof(T), methods);
 
         internal static IntPtr Vtbl(Type type, params string[] methods)
         {
             var common = new[] { nameof(QueryInterface), nameof(AddRefAbi), nameof(ReleaseAbi), nameof(GetIids), nameof(GetRuntimeClassName), nameof(GetTrustLevel) };
             var entries = common.Select(m => typeof(ComObject).GetMethod(m, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static))
-                .Concat(methods.Select(m => type.GetMethod(m, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                .Concat(methods.Select(m => m == null ? typeof(ComObject).GetMethod(nameof(NotImplemented), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                    : type.GetMethod(m, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
                     ?? throw new MissingMethodException(type.Name, m)))
                 .ToArray();
             var vtable = (IntPtr*)NativeMemory.Alloc((nuint)(entries.Length * sizeof(IntPtr)));
@@ -108,6 +110,9 @@ namespace Win2DHost
 
         static readonly IntPtr ClosableVtbl = Vtbl<ComObject>(nameof(Close));
         static readonly IntPtr QueryInterfacePointer = ((IntPtr*)ClosableVtbl)[0];
+
+        [UnmanagedCallersOnly]
+        static int NotImplemented(IntPtr pointer) => E_NOTIMPL;
 
         [UnmanagedCallersOnly]
         static int QueryInterface(IntPtr pointer, Guid* iid, IntPtr* result)
