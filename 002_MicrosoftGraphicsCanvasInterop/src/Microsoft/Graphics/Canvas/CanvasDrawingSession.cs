@@ -118,7 +118,7 @@ namespace Microsoft.Graphics.Canvas
             if (thisPtr == global::System.IntPtr.Zero)
                 return null;
             else
-                return (global::Microsoft.Graphics.Canvas.CanvasDrawingSession)global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.CanvasDrawingSession>.FromAbi(thisPtr);
+                return global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.CanvasDrawingSession>.FromAbi(thisPtr);
         }
 
         internal CanvasDrawingSession(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Graphics.Canvas.ICanvasDrawingSessionMethods.IID);

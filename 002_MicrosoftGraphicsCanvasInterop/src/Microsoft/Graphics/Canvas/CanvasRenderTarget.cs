@@ -88,7 +88,7 @@ namespace Microsoft.Graphics.Canvas
             if (thisPtr == global::System.IntPtr.Zero)
                 return null;
             else
-                return (global::Microsoft.Graphics.Canvas.CanvasRenderTarget)global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.CanvasRenderTarget>.FromAbi(thisPtr);
+                return global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.CanvasRenderTarget>.FromAbi(thisPtr);
         }
 
         internal CanvasRenderTarget(global::WinRT.IObjectReference objRef) : base(global::WinRT.DerivedComposed.Instance) => _inner = objRef.As(global::ABI.Microsoft.Graphics.Canvas.ICanvasRenderTargetMethods.IID);

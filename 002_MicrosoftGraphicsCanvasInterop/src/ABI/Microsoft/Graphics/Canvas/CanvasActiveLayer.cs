@@ -12,12 +12,12 @@ namespace ABI.Microsoft.Graphics.Canvas
         public static unsafe ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.CanvasActiveLayer obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasActiveLayerMethods.IID);
         public static unsafe IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
 
-        public static global::Microsoft.Graphics.Canvas.CanvasActiveLayer FromAbi(IntPtr thisPtr) => (global::Microsoft.Graphics.Canvas.CanvasActiveLayer)global::Microsoft.Graphics.Canvas.CanvasActiveLayer.FromAbi(thisPtr);
+        public static global::Microsoft.Graphics.Canvas.CanvasActiveLayer FromAbi(IntPtr thisPtr) => global::Microsoft.Graphics.Canvas.CanvasActiveLayer.FromAbi(thisPtr);
 
         public static IntPtr FromManaged(global::Microsoft.Graphics.Canvas.CanvasActiveLayer obj) => obj is not null ? CreateMarshaler2(obj).Detach() : IntPtr.Zero;
         public static MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasActiveLayer>.MarshalerArray CreateMarshalerArray(global::Microsoft.Graphics.Canvas.CanvasActiveLayer[] array) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasActiveLayer>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
         public static (int length, IntPtr data) GetAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasActiveLayer>.GetAbiArray(box);
-        public static global::Microsoft.Graphics.Canvas.CanvasActiveLayer[] FromAbiArray(object box) => (global::Microsoft.Graphics.Canvas.CanvasActiveLayer[])MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasActiveLayer>.FromAbiArray(box, FromAbi);
+        public static global::Microsoft.Graphics.Canvas.CanvasActiveLayer[] FromAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasActiveLayer>.FromAbiArray(box, FromAbi);
 
         public static void CopyAbiArray(global::Microsoft.Graphics.Canvas.CanvasActiveLayer[] array, object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasActiveLayer>.CopyAbiArray(array, box, FromAbi);
 

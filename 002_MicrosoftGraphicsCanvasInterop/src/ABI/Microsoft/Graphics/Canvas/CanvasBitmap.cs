@@ -12,12 +12,12 @@ namespace ABI.Microsoft.Graphics.Canvas
         public static unsafe ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.CanvasBitmap obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasBitmapMethods.IID);
         public static unsafe IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
 
-        public static global::Microsoft.Graphics.Canvas.CanvasBitmap FromAbi(IntPtr thisPtr) => (global::Microsoft.Graphics.Canvas.CanvasBitmap)global::Microsoft.Graphics.Canvas.CanvasBitmap.FromAbi(thisPtr);
+        public static global::Microsoft.Graphics.Canvas.CanvasBitmap FromAbi(IntPtr thisPtr) => global::Microsoft.Graphics.Canvas.CanvasBitmap.FromAbi(thisPtr);
 
         public static IntPtr FromManaged(global::Microsoft.Graphics.Canvas.CanvasBitmap obj) => obj is not null ? CreateMarshaler2(obj).Detach() : IntPtr.Zero;
         public static MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.MarshalerArray CreateMarshalerArray(global::Microsoft.Graphics.Canvas.CanvasBitmap[] array) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
         public static (int length, IntPtr data) GetAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.GetAbiArray(box);
-        public static global::Microsoft.Graphics.Canvas.CanvasBitmap[] FromAbiArray(object box) => (global::Microsoft.Graphics.Canvas.CanvasBitmap[])MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.FromAbiArray(box, FromAbi);
+        public static global::Microsoft.Graphics.Canvas.CanvasBitmap[] FromAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.FromAbiArray(box, FromAbi);
 
         public static void CopyAbiArray(global::Microsoft.Graphics.Canvas.CanvasBitmap[] array, object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasBitmap>.CopyAbiArray(array, box, FromAbi);
 

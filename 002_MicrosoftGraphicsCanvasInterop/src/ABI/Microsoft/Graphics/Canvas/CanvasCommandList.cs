@@ -12,12 +12,12 @@ namespace ABI.Microsoft.Graphics.Canvas
         public static unsafe ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.CanvasCommandList obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasCommandListMethods.IID);
         public static unsafe IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
 
-        public static global::Microsoft.Graphics.Canvas.CanvasCommandList FromAbi(IntPtr thisPtr) => (global::Microsoft.Graphics.Canvas.CanvasCommandList)global::Microsoft.Graphics.Canvas.CanvasCommandList.FromAbi(thisPtr);
+        public static global::Microsoft.Graphics.Canvas.CanvasCommandList FromAbi(IntPtr thisPtr) => global::Microsoft.Graphics.Canvas.CanvasCommandList.FromAbi(thisPtr);
 
         public static IntPtr FromManaged(global::Microsoft.Graphics.Canvas.CanvasCommandList obj) => obj is not null ? CreateMarshaler2(obj).Detach() : IntPtr.Zero;
         public static MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasCommandList>.MarshalerArray CreateMarshalerArray(global::Microsoft.Graphics.Canvas.CanvasCommandList[] array) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasCommandList>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
         public static (int length, IntPtr data) GetAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasCommandList>.GetAbiArray(box);
-        public static global::Microsoft.Graphics.Canvas.CanvasCommandList[] FromAbiArray(object box) => (global::Microsoft.Graphics.Canvas.CanvasCommandList[])MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasCommandList>.FromAbiArray(box, FromAbi);
+        public static global::Microsoft.Graphics.Canvas.CanvasCommandList[] FromAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasCommandList>.FromAbiArray(box, FromAbi);
 
         public static void CopyAbiArray(global::Microsoft.Graphics.Canvas.CanvasCommandList[] array, object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasCommandList>.CopyAbiArray(array, box, FromAbi);
 

@@ -12,12 +12,12 @@ namespace ABI.Microsoft.Graphics.Canvas
         public static unsafe ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.CanvasDevice obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasDeviceMethods.IID);
         public static unsafe IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
 
-        public static global::Microsoft.Graphics.Canvas.CanvasDevice FromAbi(IntPtr thisPtr) => (global::Microsoft.Graphics.Canvas.CanvasDevice)global::Microsoft.Graphics.Canvas.CanvasDevice.FromAbi(thisPtr);
+        public static global::Microsoft.Graphics.Canvas.CanvasDevice FromAbi(IntPtr thisPtr) => global::Microsoft.Graphics.Canvas.CanvasDevice.FromAbi(thisPtr);
 
         public static IntPtr FromManaged(global::Microsoft.Graphics.Canvas.CanvasDevice obj) => obj is not null ? CreateMarshaler2(obj).Detach() : IntPtr.Zero;
         public static MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasDevice>.MarshalerArray CreateMarshalerArray(global::Microsoft.Graphics.Canvas.CanvasDevice[] array) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasDevice>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
         public static (int length, IntPtr data) GetAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasDevice>.GetAbiArray(box);
-        public static global::Microsoft.Graphics.Canvas.CanvasDevice[] FromAbiArray(object box) => (global::Microsoft.Graphics.Canvas.CanvasDevice[])MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasDevice>.FromAbiArray(box, FromAbi);
+        public static global::Microsoft.Graphics.Canvas.CanvasDevice[] FromAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasDevice>.FromAbiArray(box, FromAbi);
 
         public static void CopyAbiArray(global::Microsoft.Graphics.Canvas.CanvasDevice[] array, object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasDevice>.CopyAbiArray(array, box, FromAbi);
 

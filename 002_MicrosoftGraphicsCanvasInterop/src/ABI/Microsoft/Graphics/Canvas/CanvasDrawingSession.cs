@@ -12,12 +12,12 @@ namespace ABI.Microsoft.Graphics.Canvas
         public static unsafe ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.CanvasDrawingSession obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasDrawingSessionMethods.IID);
         public static unsafe IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
 
-        public static global::Microsoft.Graphics.Canvas.CanvasDrawingSession FromAbi(IntPtr thisPtr) => (global::Microsoft.Graphics.Canvas.CanvasDrawingSession)global::Microsoft.Graphics.Canvas.CanvasDrawingSession.FromAbi(thisPtr);
+        public static global::Microsoft.Graphics.Canvas.CanvasDrawingSession FromAbi(IntPtr thisPtr) => global::Microsoft.Graphics.Canvas.CanvasDrawingSession.FromAbi(thisPtr);
 
         public static IntPtr FromManaged(global::Microsoft.Graphics.Canvas.CanvasDrawingSession obj) => obj is not null ? CreateMarshaler2(obj).Detach() : IntPtr.Zero;
         public static MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasDrawingSession>.MarshalerArray CreateMarshalerArray(global::Microsoft.Graphics.Canvas.CanvasDrawingSession[] array) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasDrawingSession>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
         public static (int length, IntPtr data) GetAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasDrawingSession>.GetAbiArray(box);
-        public static global::Microsoft.Graphics.Canvas.CanvasDrawingSession[] FromAbiArray(object box) => (global::Microsoft.Graphics.Canvas.CanvasDrawingSession[])MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasDrawingSession>.FromAbiArray(box, FromAbi);
+        public static global::Microsoft.Graphics.Canvas.CanvasDrawingSession[] FromAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasDrawingSession>.FromAbiArray(box, FromAbi);
 
         public static void CopyAbiArray(global::Microsoft.Graphics.Canvas.CanvasDrawingSession[] array, object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasDrawingSession>.CopyAbiArray(array, box, FromAbi);
 

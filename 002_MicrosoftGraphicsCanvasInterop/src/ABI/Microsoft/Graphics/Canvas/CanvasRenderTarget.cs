@@ -12,12 +12,12 @@ namespace ABI.Microsoft.Graphics.Canvas
         public static unsafe ObjectReferenceValue CreateMarshaler2(global::Microsoft.Graphics.Canvas.CanvasRenderTarget obj) => MarshalInspectable<object>.CreateMarshaler2(obj, global::ABI.Microsoft.Graphics.Canvas.ICanvasRenderTargetMethods.IID);
         public static unsafe IntPtr GetAbi(IObjectReference value) => value is not null ? MarshalInterfaceHelper<object>.GetAbi(value) : IntPtr.Zero;
 
-        public static global::Microsoft.Graphics.Canvas.CanvasRenderTarget FromAbi(IntPtr thisPtr) => (global::Microsoft.Graphics.Canvas.CanvasRenderTarget)global::Microsoft.Graphics.Canvas.CanvasRenderTarget.FromAbi(thisPtr);
+        public static global::Microsoft.Graphics.Canvas.CanvasRenderTarget FromAbi(IntPtr thisPtr) => global::Microsoft.Graphics.Canvas.CanvasRenderTarget.FromAbi(thisPtr);
 
         public static IntPtr FromManaged(global::Microsoft.Graphics.Canvas.CanvasRenderTarget obj) => obj is not null ? CreateMarshaler2(obj).Detach() : IntPtr.Zero;
         public static MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasRenderTarget>.MarshalerArray CreateMarshalerArray(global::Microsoft.Graphics.Canvas.CanvasRenderTarget[] array) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasRenderTarget>.CreateMarshalerArray2(array, (o) => CreateMarshaler2(o));
         public static (int length, IntPtr data) GetAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasRenderTarget>.GetAbiArray(box);
-        public static global::Microsoft.Graphics.Canvas.CanvasRenderTarget[] FromAbiArray(object box) => (global::Microsoft.Graphics.Canvas.CanvasRenderTarget[])MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasRenderTarget>.FromAbiArray(box, FromAbi);
+        public static global::Microsoft.Graphics.Canvas.CanvasRenderTarget[] FromAbiArray(object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasRenderTarget>.FromAbiArray(box, FromAbi);
 
         public static void CopyAbiArray(global::Microsoft.Graphics.Canvas.CanvasRenderTarget[] array, object box) => MarshalInterfaceHelper<global::Microsoft.Graphics.Canvas.CanvasRenderTarget>.CopyAbiArray(array, box, FromAbi);
 

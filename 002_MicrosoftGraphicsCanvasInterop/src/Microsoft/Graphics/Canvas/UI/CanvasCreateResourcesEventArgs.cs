@@ -37,7 +37,7 @@ namespace Microsoft.Graphics.Canvas.UI
             if (thisPtr == global::System.IntPtr.Zero)
                 return null;
             else
-                return (global::Microsoft.Graphics.Canvas.UI.CanvasCreateResourcesEventArgs)global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.UI.CanvasCreateResourcesEventArgs>.FromAbi(thisPtr);
+                return global::WinRT.MarshalInspectable<global::Microsoft.Graphics.Canvas.UI.CanvasCreateResourcesEventArgs>.FromAbi(thisPtr);
         }
 
         internal CanvasCreateResourcesEventArgs(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Graphics.Canvas.UI.ICanvasCreateResourcesEventArgsMethods.IID);

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Numerics;
-using System.Runtime.InteropServices.ObjectiveC;
 using System.Runtime.InteropServices.WindowsRuntime;
 using ABI.System;
 using WinRT;
