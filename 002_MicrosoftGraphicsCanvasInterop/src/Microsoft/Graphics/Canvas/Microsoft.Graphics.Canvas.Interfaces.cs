@@ -1,5 +1,5 @@
 // Projected interfaces and enums of Microsoft.Graphics.Canvas (CsWinRT 2.x shape). The GUIDs on the interfaces are
-// the IIDs that the ABI *Methods classes read; those given by the ABI files are used as they are.
+// the IIDs that the ABI *Methods classes read.
 
 namespace Microsoft.Graphics.Canvas
 {

@@ -1,5 +1,5 @@
 // Projected interfaces, enums and structs of Microsoft.Graphics.Canvas.Effects (CsWinRT 2.x shape). ICanvasEffect's GUID
-// is the one its ABI file gives; the default interfaces of the effect classes carry the IIDs their *Methods classes read.
+// is the one on its ABI interface; the default interfaces of the effect classes carry the IIDs their *Methods classes read.
 
 namespace Microsoft.Graphics.Canvas.Effects
 {

@@ -1,5 +1,5 @@
-// Projected types of Microsoft.Graphics.Canvas.UI.Xaml (CsWinRT 2.x shape): ICanvasAnimatedControl with the GUID of the
-// files, the default interfaces, the two XAML controls over their composable base (UserControl) and their event args.
+// Projected types of Microsoft.Graphics.Canvas.UI.Xaml (CsWinRT 2.x shape): ICanvasAnimatedControl with the GUID of its
+// ABI interface, the default interfaces, the two XAML controls over their composable base (UserControl) and their event args.
 
 namespace Microsoft.Graphics.Canvas.UI.Xaml
 {

@@ -330,8 +330,8 @@ namespace ABI.Microsoft.Graphics.Canvas.UI.Xaml
         }
     }
 
-    // The CCW side of ICanvasAnimatedControl (a managed control handed to native): the Do_Abi_* that the interface
-    // lacked and its vtable.
+    // The CCW side of ICanvasAnimatedControl (a managed control handed to native): the Do_Abi_* that its part in
+    // ICanvasAnimatedControl.cs does not hold, and its vtable.
     internal partial interface ICanvasAnimatedControl
     {
         [global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
