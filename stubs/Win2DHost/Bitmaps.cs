@@ -15,7 +15,7 @@ namespace Win2DHost
 {
     unsafe class CanvasBitmap : ComObject, IResourceCreator
     {
-        const int E_INVALIDARG = unchecked((int)0x80070057), WINCODEC_ERR_COMPONENTNOTFOUND = unchecked((int)0x88982F50);
+        internal const int E_INVALIDARG = unchecked((int)0x80070057), WINCODEC_ERR_COMPONENTNOTFOUND = unchecked((int)0x88982F50);
 
         static readonly IntPtr BitmapVtbl = Vtbl<CanvasBitmap>(nameof(GetPixelColors), nameof(GetBounds), nameof(GetSize), nameof(GetSizeInPixels));
         internal static readonly IntPtr ImageVtbl = Vtbl<CanvasBitmap>(nameof(GetImageBounds), nameof(GetImageBoundsWithTransform));
@@ -193,7 +193,7 @@ namespace Win2DHost
         [UnmanagedCallersOnly]
         static int Create(IntPtr pointer, Windows.Graphics.Imaging.BitmapPixelFormat format, int width, int height, IntPtr* softwareBitmap) =>
             Invoke<SoftwareBitmapFactory>(pointer, self => *softwareBitmap = width < 0 || height < 0
-                ? throw new ArgumentOutOfRangeException(nameof(width)) { HResult = unchecked((int)0x80070057) }
+                ? throw new ArgumentOutOfRangeException(nameof(width)) { HResult = CanvasBitmap.E_INVALIDARG }
                 : new SoftwareBitmap(format, width, height).GetInterface(IID.ISoftwareBitmap));
     }
 
