@@ -20,7 +20,7 @@ namespace ABI.Microsoft.Graphics.Canvas
 
         internal static ABI.WinRT.Interop.EventSource<global::Windows.Foundation.TypedEventHandler<global::Microsoft.Graphics.Canvas.CanvasDevice, object>> Get_DeviceLost2(global::WinRT.IObjectReference _obj, object _thisObj)
         {
-            return _DeviceLost.GetValue( _thisObj, (thisObj2) => CreateDeviceLostEventSource(_obj));
+            return _DeviceLost.GetValue( _thisObj, (_) => CreateDeviceLostEventSource(_obj));
         }
     }
 }
