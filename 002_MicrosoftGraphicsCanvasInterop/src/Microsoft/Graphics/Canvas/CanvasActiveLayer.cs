@@ -117,11 +117,10 @@ namespace Microsoft.Graphics.Canvas
         {
             ppv = default;
 
-            IsOverridableInterface(iid);
 
                 
 
-            if (global::WinRT.Interop.IID.IID_IInspectable == iid)
+            if (IsOverridableInterface(iid) || global::WinRT.Interop.IID.IID_IInspectable == iid)
             {
                 return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
             }

@@ -131,8 +131,7 @@ namespace Microsoft.Graphics.Canvas
         global::System.Runtime.InteropServices.CustomQueryInterfaceResult global::System.Runtime.InteropServices.ICustomQueryInterface.GetInterface(ref global::System.Guid iid, out IntPtr ppv)
         {
             ppv = default;
-            IsOverridableInterface(iid);
-            if (WinRT.Interop.IID.IID_IInspectable == iid)
+            if (IsOverridableInterface(iid) || WinRT.Interop.IID.IID_IInspectable == iid)
                 return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
 
             if (((WinRT.IWinRTObject)this).NativeObject.TryAs(iid, out ppv) >= 0)
@@ -260,8 +259,7 @@ namespace Microsoft.Graphics.Canvas
         global::System.Runtime.InteropServices.CustomQueryInterfaceResult global::System.Runtime.InteropServices.ICustomQueryInterface.GetInterface(ref global::System.Guid iid, out IntPtr ppv)
         {
             ppv = default;
-            IsOverridableInterface(iid);
-            if (WinRT.Interop.IID.IID_IInspectable == iid)
+            if (IsOverridableInterface(iid) || WinRT.Interop.IID.IID_IInspectable == iid)
                 return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
 
             if (((WinRT.IWinRTObject)this).NativeObject.TryAs(iid, out ppv) >= 0)

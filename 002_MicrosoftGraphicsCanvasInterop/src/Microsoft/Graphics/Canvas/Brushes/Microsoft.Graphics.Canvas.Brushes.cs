@@ -153,8 +153,7 @@ namespace Microsoft.Graphics.Canvas.Brushes
         CustomQueryInterfaceResult global::System.Runtime.InteropServices.ICustomQueryInterface.GetInterface(ref Guid iid, out IntPtr ppv)
         {
             ppv = IntPtr.Zero;
-            IsOverridableInterface(iid);
-            if (WinRT.Interop.IID.IID_IInspectable == iid)
+            if (IsOverridableInterface(iid) || WinRT.Interop.IID.IID_IInspectable == iid)
             {
                 return CustomQueryInterfaceResult.NotHandled;
             }
@@ -293,8 +292,7 @@ namespace Microsoft.Graphics.Canvas.Brushes
         CustomQueryInterfaceResult global::System.Runtime.InteropServices.ICustomQueryInterface.GetInterface(ref Guid iid, out IntPtr ppv)
         {
             ppv = IntPtr.Zero;
-            IsOverridableInterface(iid);
-            if (WinRT.Interop.IID.IID_IInspectable == iid)
+            if (IsOverridableInterface(iid) || WinRT.Interop.IID.IID_IInspectable == iid)
             {
                 return CustomQueryInterfaceResult.NotHandled;
             }

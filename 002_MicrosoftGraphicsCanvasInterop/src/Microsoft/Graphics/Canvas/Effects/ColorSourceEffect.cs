@@ -129,9 +129,8 @@ namespace Microsoft.Graphics.Canvas.Effects
         global::System.Runtime.InteropServices.CustomQueryInterfaceResult global::System.Runtime.InteropServices.ICustomQueryInterface.GetInterface(ref global::System.Guid iid, out nint ppv)
         {
             ppv = default;
-            IsOverridableInterface(iid);
 
-            if (global::WinRT.Interop.IID.IID_IInspectable == iid)
+            if (IsOverridableInterface(iid) || global::WinRT.Interop.IID.IID_IInspectable == iid)
                 return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
             else if (((global::WinRT.IWinRTObject)this).NativeObject.TryAs(iid, out ppv) >= 0)
                 return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.Handled;

@@ -112,8 +112,7 @@ namespace Microsoft.Graphics.Canvas.Geometry
         global::System.Runtime.InteropServices.CustomQueryInterfaceResult global::System.Runtime.InteropServices.ICustomQueryInterface.GetInterface(ref global::System.Guid iid, out global::System.IntPtr ppv)
         {
             ppv = default;
-            bool isOverridable = IsOverridableInterface(iid);
-            if (global::WinRT.Interop.IID.IID_IInspectable == iid)
+            if (IsOverridableInterface(iid) || global::WinRT.Interop.IID.IID_IInspectable == iid)
             {
                 return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
             }
